@@ -1,0 +1,1 @@
+CREATE TABLE UserSession (UserID TEXT NOT NULL, SessionID TEXT NOT NULL);

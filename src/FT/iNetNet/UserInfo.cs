@@ -1,0 +1,7 @@
+namespace FT.iNetNet
+{
+    public class UserInfo
+    {
+        public string OCProfileDBConString;
+    }
+}

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="ValidatePO.aspx.cs" Inherits="ValidatPO" %><form id="form1" runat="server" visible="false"><input type="hidden" id="hidUserID" runat="server" /><input type="hidden" id="hidSessionID" runat="server" /><input type="hidden" id="hidReport" runat="server" /></form>
