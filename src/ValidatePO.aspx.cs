@@ -20,9 +20,8 @@ public partial class ValidatPO : FT.BasePageUI
             // user ID key, index 1 the session ID key. Fewer than two parts throws here and is
             // only logged.
             string[] reportparam = ConfigManager.PAYOUT_USERID_SESSIONID.Split('|');
-            // Any query string at all passes this check; a request carrying neither configured key
-            // makes QueryString[...] return null, so .ToString() throws and nothing is written.
-            if (Request.QueryString.Count > 0)
+            // Both configured keys must be in the query string, else the reply is 10103.
+            if (Request.QueryString[reportparam[0]] != null && Request.QueryString[reportparam[1]] != null)
             {
                 if (ConfigManager.PAYOUT_VIEW_STATUS.Trim().ToUpper() == "ON")
                 {

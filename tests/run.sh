@@ -41,7 +41,7 @@ check "BASE64, valid session" "$success" \
 check "HEX, valid session" "$success" "$(get HEX -d "UserID=$(hex U1001)" -d "SessionID=$(hex s3ss10n)" | unhex)"
 check "view OFF" '<Response><Code>10102</Code><Message>CONST_BACKOFICE_VALUE NOT SET</Message></Response>' \
     "$(get OFF -d UserID=U1001 -d SessionID=s3ss10n)"
-check "parameters missing" '<Response><Code>10103</Code><Message>INVALID NO OF PARAMETERS</Message></Response>' "$(get PLAIN)"
+check "parameters missing" '<Response><Code>10103</Code><Message>INVALID NO OF PARAMETERS</Message></Response>' "$(get PLAIN -d UserID=U1001)"
 check "BASE64, not Base64: empty body" "" "$(get BASE64 -d UserID=%25%25 -d SessionID=%25%25)"
 check "BASE64, not Base64: logged" 1 "$(grep -c FormatException "$tmp/src/BASE64/App_Data/Error.log")"
 echo "$passed passed, $failed failed"
