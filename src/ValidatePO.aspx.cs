@@ -19,9 +19,9 @@ public partial class ValidatPO : FT.BasePageUI
             // The setting holds the two query-string key names separated by '|': index 0 names the
             // user ID key, index 1 the session ID key. Fewer than two parts throws here and is
             // only logged.
-            string[] reportparam = ConfigManager.PAYOUT_USERID_SESSIONID.Split('|');
+            string[] queryKeys = ConfigManager.PAYOUT_USERID_SESSIONID.Split('|');
             // Both configured keys must be in the query string, else the reply is 10103.
-            if (Request.QueryString[reportparam[0]] != null && Request.QueryString[reportparam[1]] != null)
+            if (Request.QueryString[queryKeys[0]] != null && Request.QueryString[queryKeys[1]] != null)
             {
                 if (ConfigManager.PAYOUT_VIEW_STATUS.Trim().ToUpper() == "ON")
                 {
@@ -30,19 +30,19 @@ public partial class ValidatPO : FT.BasePageUI
                     // above; any other value means plain text in and out.
                     if(ConfigManager.PAYOUTREQUEST_ENCODE== "BASE64")
                 {
-                        hidUserID.Value = FT.TradingBL.CommonMethods.DecodeToBase64(Request.QueryString[reportparam[0]].ToString());
-                     hidSessionID.Value = FT.TradingBL.CommonMethods.DecodeToBase64(Request.QueryString[reportparam[1]].ToString());
+                        hidUserID.Value = FT.TradingBL.CommonMethods.DecodeToBase64(Request.QueryString[queryKeys[0]].ToString());
+                     hidSessionID.Value = FT.TradingBL.CommonMethods.DecodeToBase64(Request.QueryString[queryKeys[1]].ToString());
                     }
                     else if (ConfigManager.PAYOUTREQUEST_ENCODE == "HEX")
                     {
                       
-                        hidUserID.Value = GenericMethods.DecryptQueryString(Request.QueryString[reportparam[0]].ToString());
-                        hidSessionID.Value = GenericMethods.DecryptQueryString(Request.QueryString[reportparam[1]].ToString());
+                        hidUserID.Value = GenericMethods.DecryptQueryString(Request.QueryString[queryKeys[0]].ToString());
+                        hidSessionID.Value = GenericMethods.DecryptQueryString(Request.QueryString[queryKeys[1]].ToString());
                     }
                     else
                     {
-                        hidUserID.Value = Request.QueryString[reportparam[0]].ToString();
-                        hidSessionID.Value = Request.QueryString[reportparam[1]].ToString();
+                        hidUserID.Value = Request.QueryString[queryKeys[0]].ToString();
+                        hidSessionID.Value = Request.QueryString[queryKeys[1]].ToString();
                     }
                     string res = string.Empty;
 
