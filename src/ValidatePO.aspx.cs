@@ -17,8 +17,8 @@ public partial class ValidatPO : FT.BasePageUI
         {
 
             // The setting holds the two query-string key names separated by '|': index 0 names the
-            // user ID key, index 1 the session ID key. Fewer than two parts throws here and is
-            // only logged.
+            // user ID key, index 1 the session ID key. Fewer than two parts throws at queryKeys[1]
+            // below and is only logged.
             string[] queryKeys = ConfigManager.PAYOUT_USERID_SESSIONID.Split('|');
             // Both configured keys must be in the query string, else the reply is 10103.
             if (Request.QueryString[queryKeys[0]] != null && Request.QueryString[queryKeys[1]] != null)
